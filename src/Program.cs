@@ -12,7 +12,7 @@ class Program
         // Inicializa o mecanismo de reconhecimento de fala
         using (SpeechRecognitionEngine engine = new SpeechRecognitionEngine())
         {
-            // Carrega a gramática de diction para reconhecer qualquer texto
+            // Carrega a gramática de ditado para reconhecer qualquer texto
             engine.LoadGrammar(new DictationGrammar());
 
             // Define o método de evento para quando o texto é reconhecido
